@@ -85,7 +85,7 @@ namespace Dove
             sb.AppendLine("</body>");
             sb.AppendLine("</html>");
 
-            File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Dove.html", sb.ToString());
+            File.WriteAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Dove.html"), sb.ToString());
         }
 
         private static void Include(List<string> list, string path)
